@@ -1,0 +1,111 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class LevelSuccess : MonoBehaviour
+{
+    public GameObject SuccessPanel, Image;
+    public float Waittime = 20f;
+    public bool ImageFillAmountDecrease;
+    public Image Imagefill;
+
+    bool AdsProb, AdsPRob1;
+
+    public Text rewardAmount;
+    // Use this for initialization
+    void Start()
+    {
+
+
+
+
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (ImageFillAmountDecrease)
+        {
+            Imagefill.fillAmount += 8f / Waittime * Time.deltaTime;
+        }
+    }
+
+    /// <summary>
+    /// Success needs both wheel tags inside at once. Each wheel sets only its own flag.
+    /// </summary>
+    public void OnTriggerEnter(Collider coll)
+    {
+        if (coll.gameObject.tag == "Wheel1")
+        {
+            AdsProb = true;
+        }
+        else if (coll.gameObject.tag == "Wheel2")
+        {
+            AdsPRob1 = true;
+        }
+        if (AdsProb && AdsPRob1)
+        {
+            Image.SetActive(true);
+            ImageFillAmountDecrease = true;
+            // Fill grows 8/20 = 0.4 per second, so it is full after 2.5 seconds. Success fires
+            // after 4 seconds of holding.
+            Invoke("SuccessFunction", 4);
+
+        }
+
+
+    }
+
+    public void OnTriggerExit(Collider coll)
+    {
+        if (coll.gameObject.tag == "Wheel1")
+        {
+            AdsProb = false;
+        }
+        else if (coll.gameObject.tag == "Wheel2")
+        {
+            AdsPRob1 = false;
+        }
+        // Either wheel leaving resets the fill and cancels the pending success.
+        if (!AdsProb || !AdsPRob1)
+        {
+            Image.SetActive(false);
+            ImageFillAmountDecrease = false;
+            Imagefill.fillAmount = 0;
+            CancelInvoke("SuccessFunction");
+        }
+
+
+    }
+
+
+    public void SuccessFunction()
+
+    {
+        SuccessPanel.SetActive(true);
+        Time.timeScale = 0.001f;
+        // Same reward and unlock rule as gamePlay: 700 to 999 coins, and 500 is assumed when no
+        // balance is saved.
+        int randm = UnityEngine.Random.Range(700, 1000);
+        PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 500) + randm);
+        rewardAmount.text = randm.ToString();
+        levelManager();
+
+    }
+    public void levelManager()
+    {
+
+        int levelNum = PlayerPrefs.GetInt("levelNum", 1);
+
+        if (levelNum < 15 && PlayerPrefs.GetInt("level") + 1 == levelNum)
+        {
+
+            levelNum++;
+            PlayerPrefs.SetInt("levelNum", levelNum);
+        }
+        Image.SetActive(false);
+
+    }
+
+}

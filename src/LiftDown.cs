@@ -1,0 +1,42 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+
+public class LiftDown : MonoBehaviour
+{
+    float Lift;
+    public static bool b;
+    public GameObject car,CONTAINER,container1;
+
+    // Use this for initialization
+    void Start()
+    {
+        Lift = 0.5f;
+        b = true;
+        StartCoroutine(Abb());
+        car = GameObject.FindWithTag("Player");
+        // Both containers are hidden as soon as the descent starts.
+        CONTAINER.SetActive(false);
+        container1.SetActive(false);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (b)
+        {
+            gameObject.transform.Translate(Vector3.down * Lift * Time.deltaTime);
+        }
+    }
+
+    IEnumerator Abb()
+    {
+        // Sinks 0.5 units per second for 3.7 seconds, about 1.85 units, then hands the car back to
+        // physics.
+        yield return new WaitForSeconds(3.7f);
+        b = false;
+        car.GetComponent<Rigidbody>().isKinematic = false;
+    }
+}
