@@ -32,6 +32,8 @@ public class SessionManager : MonoBehaviour
             //admob
             RequestBanner();
             RequestInterstitial();
+            rewardBasedVideo = RewardBasedVideoAd.Instance;
+            rewardBasedVideo.LoadAd(new AdRequest.Builder().Build(), "YOUR_ADMOB_REWARDED_VIDEO_AD_UNIT_ID");
         }
     }
 

@@ -49,6 +49,14 @@ public class MenuTests : Game
     }
 
     [Fact]
+    public void VideoShowsAFullScreenAdThenTheRewardedVideo()
+    {
+        string printed = Run("Video");
+        Assert.True(printed.IndexOf("AdMob rewarded video shown") > printed.IndexOf("Unity Ads video"));
+        Assert.Contains("Unity Ads video", printed);
+    }
+
+    [Fact]
     public void AnAdShowsBeforeTheFailPanelGoesToTheMenu()
     {
         Drive();
