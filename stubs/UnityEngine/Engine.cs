@@ -169,16 +169,22 @@ namespace UnityEngine
             }
         }
 
+        // Only an object with a collider touches a trigger.
         public static void BeginContact(GameObject trigger, GameObject other)
         {
-            contacts.Add(new[] { trigger, other });
-            Send(trigger, "OnTriggerEnter", other.GetComponent<Collider>());
+            if (other.GetComponent<Collider>() != null)
+            {
+                contacts.Add(new[] { trigger, other });
+                Send(trigger, "OnTriggerEnter", other.GetComponent<Collider>());
+            }
         }
 
         public static void EndContact(GameObject trigger, GameObject other)
         {
-            contacts.RemoveAll(c => c[0] == trigger && c[1] == other);
-            Send(trigger, "OnTriggerExit", other.GetComponent<Collider>());
+            if (contacts.RemoveAll(c => c[0] == trigger && c[1] == other) > 0)
+            {
+                Send(trigger, "OnTriggerExit", other.GetComponent<Collider>());
+            }
         }
 
         public static void Collide(GameObject gameObject, GameObject other)

@@ -161,9 +161,9 @@ namespace UnityEngine
             }
         }
 
-        public Transform Find(string n)
+        public Transform Find(string childName)
         {
-            return children.Find(c => c.gameObject.name == n);
+            return children.Find(c => c.gameObject.name == childName);
         }
 
         public void Translate(Vector3 translation)
