@@ -118,11 +118,13 @@ public class GameplayTests : Game
     }
 
     [Fact]
-    public void HittingAnOpponentFails()
+    public void HittingAnOpponentFailsAndMenuShowsAnAdFirst()
     {
         Drive();
         Assert.Contains("AdMob banner shown", Run("hit Jeep0 Opponent"));
         Assert.True(Shown("Fail"));
+        Assert.Contains("Unity Ads video", Run("Menu"));
+        Assert.True(Shown("Menu"));
     }
 
     [Fact]

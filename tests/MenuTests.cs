@@ -57,15 +57,6 @@ public class MenuTests : Game
     }
 
     [Fact]
-    public void AnAdShowsBeforeTheFailPanelGoesToTheMenu()
-    {
-        Drive();
-        string printed = Run("hit Jeep0 Opponent", "Menu");
-        Assert.True(printed.IndexOf("Unity Ads video") > printed.IndexOf("AdMob banner shown"));
-        Assert.True(Shown("Menu"));
-    }
-
-    [Fact]
     public void OneBackKeyPressReArmsAfterThreeSeconds()
     {
         Assert.Contains("Back Button pressed for the first time", Run("key Escape"));
