@@ -40,7 +40,7 @@ public class CarTyreTagFOund : MonoBehaviour
         }
         // Both wheel flags must be set. The check runs on every entry, so the meter starts when
         // the second wheel arrives.
-        if (AdsProb && AdsPRob1)
+        if (AdsProb && AdsPRob1 && !ImageFillAmountDecrease)
         {
             Image.SetActive(true);
             ImageFillAmountDecrease = true;

@@ -47,7 +47,7 @@ public class Detetct : MonoBehaviour
     {
         if (other.gameObject.tag == "Player")
         {
-            transform.parent = gameObject.transform;
+            transform.parent = null;
 
         }
         Destroy(transform.Find("Player"));

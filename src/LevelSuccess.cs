@@ -44,7 +44,7 @@ public class LevelSuccess : MonoBehaviour
         {
             AdsPRob1 = true;
         }
-        if (AdsProb && AdsPRob1)
+        if (AdsProb && AdsPRob1 && !ImageFillAmountDecrease)
         {
             Image.SetActive(true);
             ImageFillAmountDecrease = true;

@@ -57,8 +57,6 @@ public class SessionManager : MonoBehaviour
     }
     public void ShowRewardedVideo()
     {
-        ShowFullScreenAD();
-
         if (rewardBasedVideo.IsLoaded())
         {
             rewardBasedVideo.Show();

@@ -49,9 +49,9 @@ public class planeArrow : MonoBehaviour {
             AdsPRob1 = true;
 
         }
-        // The flags are never cleared, so after both wheels touch, any later trigger entry
-        // schedules PlaneClose again.
-        if (AdsProb && AdsPRob1)
+        // The flags are never cleared; PlaneClose is scheduled once, when both wheels have
+        // touched.
+        if (AdsProb && AdsPRob1 && !ImageFillAmountDecrease)
 
         {
             Image.SetActive(true);

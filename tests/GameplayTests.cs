@@ -81,12 +81,15 @@ public class GameplayTests : Game
     public void BothWheelsOnSpotForFourSecondsWin()
     {
         Drive();
-        Run("enter Spot Wheel1", "enter Spot Wheel2", "wait 3.9");
+        Run("enter Spot Wheel1", "enter Spot Wheel2", "enter Spot Jeep0", "wait 3.9");
         Assert.True(Shown("Meter"));
         Assert.False(Shown("Complete"));
         Run("wait 0.1");
         Assert.True(Shown("Complete"));
         Assert.Equal(2, PlayerPrefs.GetInt("levelNum"));
+        // The car's own collider entering after the wheels does not pay the reward twice.
+        Run("wait 25");
+        Assert.Equal(500 + int.Parse(Get<UnityEngine.UI.Text>("Reward").text), PlayerPrefs.GetInt("TotalCoins"));
     }
 
     [Fact]
@@ -161,6 +164,8 @@ public class GameplayTests : Game
 
         Run("enter Turntable Jeep0", "wait 10");
         Assert.Same(Get<Transform>("Jeep0"), Get<Transform>("Turntable").parent);
+        Run("exit Turntable Jeep0");
+        Assert.NotSame(Get<Transform>("Jeep0"), Get<Transform>("Turntable").parent);
         Run("wait 6");
         Assert.InRange(Get<Transform>("Turntable").rotation.eulerAngles.y, 99f, 101f);
     }

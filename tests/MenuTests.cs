@@ -49,11 +49,13 @@ public class MenuTests : Game
     }
 
     [Fact]
-    public void VideoShowsAFullScreenAdThenTheRewardedVideo()
+    public void VideoShowsOnlyTheRewardedVideo()
     {
         string printed = Run("Video");
-        Assert.True(printed.IndexOf("AdMob rewarded video shown") > printed.IndexOf("Unity Ads video"));
-        Assert.Contains("Unity Ads video", printed);
+        Assert.Contains("AdMob rewarded video shown", printed);
+        Assert.DoesNotContain("Unity Ads video", printed);
+        // The full-screen ads' turn is left as it was.
+        Assert.Contains("Unity Ads video", Run("Ad"));
     }
 
     [Fact]
