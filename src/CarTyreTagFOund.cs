@@ -7,8 +7,8 @@ public class CarTyreTagFOund : MonoBehaviour
     public float Waittime = 20;
     public bool ImageFillAmountDecrease;
     public Image Imagefill;
-    bool AdsProb;
-    bool AdsPRob1;
+    bool wheel1OnSpot;
+    bool wheel2OnSpot;
     public GameObject ParkingPlane;
     public GameObject Prkingplane1;
     public GameObject Arrow;
@@ -31,16 +31,16 @@ public class CarTyreTagFOund : MonoBehaviour
     {
         if (coll.gameObject.tag == "Wheel1")
         {
-            AdsProb = true;
+            wheel1OnSpot = true;
         }
         else if (coll.gameObject.tag == "Wheel2")
         {
-            AdsPRob1 = true;
+            wheel2OnSpot = true;
 
         }
         // Both wheel flags must be set. The check runs on every entry, so the meter starts when
         // the second wheel arrives.
-        if (AdsProb && AdsPRob1 && !ImageFillAmountDecrease)
+        if (wheel1OnSpot && wheel2OnSpot && !ImageFillAmountDecrease)
         {
             Image.SetActive(true);
             ImageFillAmountDecrease = true;
@@ -52,14 +52,14 @@ public class CarTyreTagFOund : MonoBehaviour
     {
         if (coll.gameObject.tag == "Wheel1")
         {
-            AdsProb = false;
+            wheel1OnSpot = false;
         }
         else if (coll.gameObject.tag == "Wheel2")
         {
-            AdsPRob1 = false;
+            wheel2OnSpot = false;
         }
         // Either wheel leaving resets the meter and cancels the pending switch to the next spot.
-        if (!AdsProb || !AdsPRob1)
+        if (!wheel1OnSpot || !wheel2OnSpot)
         {
             Image.SetActive(false);
             ImageFillAmountDecrease = false;

@@ -9,7 +9,7 @@ public class LevelSuccess : MonoBehaviour
     public bool ImageFillAmountDecrease;
     public Image Imagefill;
 
-    bool AdsProb, AdsPRob1;
+    bool wheel1OnSpot, wheel2OnSpot;
 
     public Text rewardAmount;
     // Use this for initialization
@@ -38,13 +38,13 @@ public class LevelSuccess : MonoBehaviour
     {
         if (coll.gameObject.tag == "Wheel1")
         {
-            AdsProb = true;
+            wheel1OnSpot = true;
         }
         else if (coll.gameObject.tag == "Wheel2")
         {
-            AdsPRob1 = true;
+            wheel2OnSpot = true;
         }
-        if (AdsProb && AdsPRob1 && !ImageFillAmountDecrease)
+        if (wheel1OnSpot && wheel2OnSpot && !ImageFillAmountDecrease)
         {
             Image.SetActive(true);
             ImageFillAmountDecrease = true;
@@ -61,14 +61,14 @@ public class LevelSuccess : MonoBehaviour
     {
         if (coll.gameObject.tag == "Wheel1")
         {
-            AdsProb = false;
+            wheel1OnSpot = false;
         }
         else if (coll.gameObject.tag == "Wheel2")
         {
-            AdsPRob1 = false;
+            wheel2OnSpot = false;
         }
         // Either wheel leaving resets the fill and cancels the pending success.
-        if (!AdsProb || !AdsPRob1)
+        if (!wheel1OnSpot || !wheel2OnSpot)
         {
             Image.SetActive(false);
             ImageFillAmountDecrease = false;

@@ -12,8 +12,8 @@ public class planeArrow : MonoBehaviour {
     public Image Imagefill;
     public float Waittime = 20f;
 
-    private bool AdsProb;
-    private bool AdsPRob1;
+    private bool wheel1OnSpot;
+    private bool wheel2OnSpot;
     public GameObject ParkingPlane;
     public GameObject Prkingplane1;
 
@@ -42,16 +42,16 @@ public class planeArrow : MonoBehaviour {
     {
         if (coll.gameObject.tag == "Wheel1")
         {
-            AdsProb = true;
+            wheel1OnSpot = true;
         }
          else if (coll.gameObject.tag == "Wheel2")
         {
-            AdsPRob1 = true;
+            wheel2OnSpot = true;
 
         }
         // The flags are never cleared; PlaneClose is scheduled once, when both wheels have
         // touched.
-        if (AdsProb && AdsPRob1 && !ImageFillAmountDecrease)
+        if (wheel1OnSpot && wheel2OnSpot && !ImageFillAmountDecrease)
 
         {
             Image.SetActive(true);
