@@ -6,32 +6,32 @@ using UnityEngine.SceneManagement;
 public class AnimationScriptPlane : MonoBehaviour
 {
     float Lift;
-    public static bool b;
+    public static bool isMoving;
     public GameObject car;
     // Use this for initialization
     void Start()
     {
         Lift = 0.5f;
-        b = true;
-        StartCoroutine(Abb());
+        isMoving = true;
+        StartCoroutine(StopMoving());
         car = GameObject.FindWithTag("Player");
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (b)
+        if (isMoving)
         {
             gameObject.transform.Translate(Vector3.up * Lift * Time.deltaTime);
         }
     }
 
-    IEnumerator Abb()
+    IEnumerator StopMoving()
     {
         // At 0.5 units per second for 3.72 seconds the platform rises about 1.86 units. Then it
         // stops and the car gets its physics back.
         yield return new WaitForSeconds(3.72f);
-        b = false;
+        isMoving = false;
         car.GetComponent<Rigidbody>().isKinematic = false;
     }
 }

@@ -7,15 +7,15 @@ using UnityEngine.SceneManagement;
 public class LiftDown : MonoBehaviour
 {
     float Lift;
-    public static bool b;
+    public static bool isMoving;
     public GameObject car,CONTAINER,container1;
 
     // Use this for initialization
     void Start()
     {
         Lift = 0.5f;
-        b = true;
-        StartCoroutine(Abb());
+        isMoving = true;
+        StartCoroutine(StopMoving());
         car = GameObject.FindWithTag("Player");
         // Both containers are hidden as soon as the descent starts.
         CONTAINER.SetActive(false);
@@ -25,18 +25,18 @@ public class LiftDown : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (b)
+        if (isMoving)
         {
             gameObject.transform.Translate(Vector3.down * Lift * Time.deltaTime);
         }
     }
 
-    IEnumerator Abb()
+    IEnumerator StopMoving()
     {
         // Sinks 0.5 units per second for 3.7 seconds, about 1.85 units, then hands the car back to
         // physics.
         yield return new WaitForSeconds(3.7f);
-        b = false;
+        isMoving = false;
         car.GetComponent<Rigidbody>().isKinematic = false;
     }
 }

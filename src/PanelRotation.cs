@@ -6,16 +6,16 @@ public class PanelRotation : MonoBehaviour
 {
 
     float Lift;
-    public static bool b;
+    public static bool isMoving;
     // Start is called before the first frame update
     void Start()
     {
 
         Lift = 0.5f;
-        // b is static, so every PanelRotation shares one flag, and any instance's Start or timer
-        // affects all of them.
-        b = true;
-        StartCoroutine(Abb());
+        // isMoving is static, so every PanelRotation shares one flag, and any instance's Start or
+        // timer affects all of them.
+        isMoving = true;
+        StartCoroutine(StopMoving());
 
     }
    
@@ -24,7 +24,7 @@ public class PanelRotation : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (b == true)
+        if (isMoving == true)
         {
             // At 10 degrees per second over the 10-second window, the panel turns about 100
             // degrees in total.
@@ -34,10 +34,10 @@ public class PanelRotation : MonoBehaviour
         
     }
 
-    IEnumerator Abb()
+    IEnumerator StopMoving()
     {
 
         yield return new WaitForSeconds(10f);
-        b = false;
+        isMoving = false;
     }
 }
