@@ -8,21 +8,21 @@ public class levelSelection : MonoBehaviour {
 
 	public GameObject[] locks;
 	public Button[] btn;
-	int temp;
+	int levelNum;
     public GameObject loadingPanel;
     // Use this for initialization
     void Start () {
-		unlockLevelSnow ();
+		unlockLevelsNow ();
 	}
 
-	void unlockLevelSnow(){
+	void unlockLevelsNow(){
 	
 		// levelNum counts unlocked levels, so indexes 0 to levelNum-1 lose their lock. locks and
 		// btn need at least that many entries.
-		temp = PlayerPrefs.GetInt ("levelNum", 1);
-		for (int i = 0; i < temp; i++) {
+		levelNum = PlayerPrefs.GetInt ("levelNum", 1);
+		for (int i = 0; i < levelNum; i++) {
 	
-			if (i < temp) {
+			if (i < levelNum) {
 				locks [i].SetActive (false);
 			}
 
