@@ -87,9 +87,9 @@ public class LevelSuccess : MonoBehaviour
         Time.timeScale = 0.001f;
         // Same reward and unlock rule as gamePlay: 700 to 999 coins, and 500 is assumed when no
         // balance is saved.
-        int randm = UnityEngine.Random.Range(700, 1000);
-        PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 500) + randm);
-        rewardAmount.text = randm.ToString();
+        int reward = Random.Range(700, 1000);
+        PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 500) + reward);
+        rewardAmount.text = reward.ToString();
         levelManager();
 
     }

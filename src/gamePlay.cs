@@ -45,9 +45,9 @@ public class gamePlay : MonoBehaviour
 			Time.timeScale = 0.001f;
             // Random.Range with ints excludes the top, so the reward is 700 to 999. With no saved
             // balance 500 is assumed: a roll of 800 gives 1300.
-            int randm = Random.Range(700, 1000);
-            PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 500) + randm);
-            rewardAmount.text = randm.ToString();
+            int reward = Random.Range(700, 1000);
+            PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 500) + reward);
+            rewardAmount.text = reward.ToString();
             levelManager();
         }
 
