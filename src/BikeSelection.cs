@@ -250,29 +250,29 @@ public class BikeSelection : MonoBehaviour
     /// Saved before painting so playUI can repaint the car in gameplay. 1 red, 2 black, 3 green, 4
     /// blue, 5 white. Other values are stored but change nothing here.
     /// </summary>
-    public void Colors(int collor)
+    public void Colors(int carColor)
     {
-        PlayerPrefs.SetInt("CarColor", collor);
-        if (collor == 1)
+        PlayerPrefs.SetInt("CarColor", carColor);
+        if (carColor == 1)
         {
 
             Body.color = Color.red;
         }
-        if (collor == 2)
+        if (carColor == 2)
         {
             Body.color = Color.black;
         }
-        if (collor == 3)
+        if (carColor == 3)
         {
 
             Body.color = Color.green;
         }
-        if (collor == 4)
+        if (carColor == 4)
         {
 
             Body.color = Color.blue;
         }
-        if (collor == 5)
+        if (carColor == 5)
         {
             Body.color = Color.white;
         }
