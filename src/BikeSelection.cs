@@ -93,7 +93,7 @@ public class BikeSelection : MonoBehaviour
         // Stepping back from car 0 wraps to the last car.
         if (BIKEIndex < 0)
         {
-            BIKEIndex = bikeMeshObjs.Length - 1; ;
+            BIKEIndex = bikeMeshObjs.Length - 1;
         }
         for (int i = 0; i <= bikeMeshObjs.Length - 1; i++)
         {
